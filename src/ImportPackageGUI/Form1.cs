@@ -17,7 +17,9 @@ namespace ImportPackageGUI
 		static bool SelectLanguageFlag = false;
         static bool SelectInputDeviceFlag = true;
         static bool SelectVersionFlag = true;
-        static string ZipFileName = "https://download.example/Join-In-Gridsets/Join-In_for_G3_";
+        // The package server's address; the PACKAGE_SERVER environment variable points it elsewhere.
+        static string PackageServer => Environment.GetEnvironmentVariable("PACKAGE_SERVER") ?? "https://download.example/Join-In-Gridsets/";
+        static string ZipFileName = PackageServer + "Join-In_for_G3_";
         private string ActiveZipFile;
         private string[] ZipFiles;
         private WebClient wc;
@@ -69,7 +71,7 @@ namespace ImportPackageGUI
         {
             Continue.Enabled = false;
             //Path for taking the Join-In package
-            ZipFileName = "https://download.example/Join-In-Gridsets/Join-In_for_G3_";
+            ZipFileName = PackageServer + "Join-In_for_G3_";
             ZipFileName += getLanguage();
 
             if (EyeGazeButton.FlatAppearance.BorderColor == Color.FromName("Red"))
