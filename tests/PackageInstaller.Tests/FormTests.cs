@@ -43,7 +43,6 @@ namespace PackageInstaller.Tests
         {
             Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders")
                 .SetValue("Common Documents", sandbox.Root);
-            Sandbox.Copy(sandbox.Users, Path.Combine(sandbox.Root, "smartbox", "grid 3", "users"));
             Program.langCaptions = null;
             Program.Grid = null;
             string label = null;
@@ -133,7 +132,7 @@ namespace PackageInstaller.Tests
         [Fact]
         public void UserWindow_InstallsIntoThePickedUser_ShowsTheResult_AndExitEndsTheProgram()
         {
-            Sandbox.Copy(Path.Combine(Sandbox.Stubs, "packages", "Join-In_for_G3_English_Eye_Gaze_Full"), Program.tempPath);
+            Sandbox.Download("Join-In_for_G3_English_Eye_Gaze_Full");
             Program.secondMessage = "The full version of Join-In for eye gaze in English is installed.";
 
             var result = InstallThroughTheUserWindow("Dana");

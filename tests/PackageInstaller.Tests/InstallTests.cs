@@ -12,9 +12,6 @@ namespace PackageInstaller.Tests
 
         string GridSets(string user) => Path.Combine(sandbox.Users, user, "Grid Sets");
 
-        void Download(string package) =>
-            Sandbox.Copy(Path.Combine(Sandbox.Stubs, "packages", package), Program.tempPath);
-
         static XElement Folder(XElement index, string name) =>
             index.Descendants("ExplorerItem").Single(item => (string)item.Attribute("Name") == name);
 
@@ -24,7 +21,7 @@ namespace PackageInstaller.Tests
         [Fact]
         public void Install_BacksUpReplacedGridsets_MergesTheIndex_AndCopiesTheGridsets()
         {
-            Download("Join-In_for_G3_English_Touch_Lite");
+            Sandbox.Download("Join-In_for_G3_English_Touch_Lite");
 
             Program.HandleUserPath(Path.Combine(sandbox.Users, "Dana"));
 
@@ -44,7 +41,7 @@ namespace PackageInstaller.Tests
         [Fact]
         public void Install_IntoAnEmptyIndex_TakesThePackageIndexAsItIs()
         {
-            Download("Join-In_for_G3_Hebrew_Switch_Full");
+            Sandbox.Download("Join-In_for_G3_Hebrew_Switch_Full");
 
             Program.HandleUserPath(Path.Combine(sandbox.Users, "Noam"));
 
@@ -66,7 +63,7 @@ namespace PackageInstaller.Tests
                 page.Add(new XElement("ExplorerItem", new XAttribute(Program.XsiNamespace + "type", "GridSetItem"), new XAttribute("Name", "Chat " + i)));
             }
             index.Save(infoPath);
-            Download("Join-In_for_G3_Hebrew_Switch_Full");
+            Sandbox.Download("Join-In_for_G3_Hebrew_Switch_Full");
 
             Program.HandleUserPath(Path.Combine(sandbox.Users, "Dana"));
 

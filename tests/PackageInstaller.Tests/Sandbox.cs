@@ -16,7 +16,7 @@ namespace PackageInstaller.Tests
     {
         public static readonly string Stubs = FindStubs();
         public readonly string Root = Path.Combine(Path.GetTempPath(), "package-installer-" + Guid.NewGuid().ToString("N"));
-        public string Users => Path.Combine(Root, "users");
+        public string Users => Path.Combine(Root, "smartbox", "grid 3", "users");
 
         public Sandbox()
         {
@@ -32,6 +32,10 @@ namespace PackageInstaller.Tests
             Copy(Path.Combine(Stubs, "grid3", "users"), Users);
             Directory.CreateDirectory(Path.Combine(Users, "Guest"));
         }
+
+        /// <summary>Lays out a package from stubs/packages as the download leaves it.</summary>
+        public static void Download(string package) =>
+            Copy(Path.Combine(Stubs, "packages", package), Program.tempPath);
 
         public static void CallPrivate(string method) =>
             typeof(Program).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
