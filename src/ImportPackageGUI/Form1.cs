@@ -187,6 +187,7 @@ namespace ImportPackageGUI
 
         private async void DownloadFiles()
         {
+            wc?.Dispose();
             wc = new WebClient();
             wc.DownloadFileCompleted += fileDownloadCompleted;
             wc.DownloadProgressChanged += wc_DownloadProgressChanged;
@@ -213,6 +214,14 @@ namespace ImportPackageGUI
 
         private void fileDownloadCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            if (e.Error != null || e.Cancelled)
+            {
+                DownloadMessageLabel.Text = Program.GetTranslatedText("DownloadFailed");
+                downloadProgressBar.Visible = false;
+                Continue.Enabled = true;
+                return;
+            }
+
             DownloadMessageLabel.Text = Program.GetTranslatedText("DownloadCompleted");
 
             var zipFilePath = $"{Program.G3JoinInPackagesPath}Zip\\{ActiveZipFile.Split('/')[ActiveZipFile.Split('/').Length - 1]}";

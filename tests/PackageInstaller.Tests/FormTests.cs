@@ -101,14 +101,16 @@ namespace PackageInstaller.Tests
                 Directory.GetFiles(Program.tempPath).Select(Path.GetFileName).OrderBy(f => f));
             Assert.Equal("The lite version of Join-In for touch in English is installed.", Program.secondMessage);
 
-            // A package the server lacks downloads nothing and still leads on to the user window.
+            // A package the server lacks is reported as a failed download, and the choice stays open to try again.
             Program.SelectUser.Hide();
             form.Show();
             ((Button)Find(form, "SwitchButton")).PerformClick();
             ((Button)Find(form, "Continue")).PerformClick();
-            Sandbox.WaitFor(() => Program.SelectUser.Visible);
-            Assert.Empty(Directory.GetFiles(Program.tempPath));
-            Program.SelectUser.Close();
+            Sandbox.WaitFor(() => Find(form, "Continue").Enabled);
+            Assert.Equal("The download failed. Press Continue to try again.", Find(form, "DownloadMessageLabel").Text);
+            Assert.True(form.Visible);
+            Assert.False(Program.SelectUser.Visible);
+            form.Close();
         }
 
         Form4 InstallThroughTheUserWindow(string user)
