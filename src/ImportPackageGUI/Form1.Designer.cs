@@ -115,7 +115,7 @@ namespace ImportPackageGUI
             this.Exit.TabIndex = 18;
             this.Exit.Text = "Exit";
             this.Exit.UseVisualStyleBackColor = true;
-            this.Exit.Click += new System.EventHandler(this.button1_Click);
+            this.Exit.Click += new System.EventHandler(this.Exit_Click);
             // 
             // SelectVersionLabel
             // 

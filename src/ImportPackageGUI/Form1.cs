@@ -232,11 +232,11 @@ namespace ImportPackageGUI
 
             if (ZipFiles.Length - 1 == Array.IndexOf(ZipFiles, ActiveZipFile))
             {
-                ShowSelectUSer();
+                ShowSelectUser();
             }
         }
 
-        private async void ShowSelectUSer()
+        private async void ShowSelectUser()
         {
             await Task.Delay(1000);
             DownloadMessageLabel.Text = "";
@@ -253,7 +253,7 @@ namespace ImportPackageGUI
             downloadProgressBar.Value = e.ProgressPercentage;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void Exit_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -315,7 +315,7 @@ namespace ImportPackageGUI
             }
             if (keyData == Keys.X)
             {
-                button1_Click(new object(), new EventArgs());
+                Exit_Click(new object(), new EventArgs());
                 return true;
             }
             
@@ -367,9 +367,9 @@ namespace ImportPackageGUI
         private void MouseDwellButton_Click(object sender, EventArgs e)
         {
             SelectInputDeviceFlag = true;
-            EyeGazeButton.FlatAppearance.BorderColor = Color.FromArgb(128, 128, 128);
-            TouchButton.FlatAppearance.BorderColor = Color.FromArgb(128, 128, 128);
-            SwitchButton.FlatAppearance.BorderColor = Color.FromArgb(128, 128, 128);
+            EyeGazeButton.FlatAppearance.BorderColor = Color.FromName("Gray");
+            TouchButton.FlatAppearance.BorderColor = Color.FromName("Gray");
+            SwitchButton.FlatAppearance.BorderColor = Color.FromName("Gray");
             MouseDwellButton.FlatAppearance.BorderColor = Color.FromName("Red");
 
             if (SelectLanguageFlag && SelectInputDeviceFlag && SelectVersionFlag)
