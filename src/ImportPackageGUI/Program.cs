@@ -150,17 +150,17 @@ namespace ImportPackageGUI
         private static void ReadUsersPathFromRegistry()
         {
             RegistryKey hklm = Registry.LocalMachine;
-            RegistryKey hkml = hklm.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders");
-            if (hkml == null)
+            RegistryKey shellFolders = hklm.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders");
+            if (shellFolders == null)
             {
                 return;
             }
-            object csdVersion = hkml.GetValue("Common Documents");
-            if (csdVersion == null)
+            object commonDocuments = shellFolders.GetValue("Common Documents");
+            if (commonDocuments == null)
             {
                 return;
             }
-            usersPath = csdVersion.ToString() + @"\smartbox\grid 3\users";
+            usersPath = commonDocuments.ToString() + @"\smartbox\grid 3\users";
         }
 
         public static void HandleUserPath(string UserPath)
@@ -204,8 +204,8 @@ namespace ImportPackageGUI
         private static void ClearOldBackupFormatFiles()
         {
             // The prefix keeps this folder apart from the duplicate backup folder made in the same
-            // minute at 223.
-            backupPath = rootBackupPath + "OldFormatBackupFiles_" + GetDateAddition2();
+            // minute by HandleDuplicatedFiles.
+            backupPath = rootBackupPath + "OldFormatBackupFiles_" + GetBackupTimestamp();
             Directory.CreateDirectory(backupPath);
 
             var FileList = Directory.GetFiles(userPath, "*.gridset", SearchOption.TopDirectoryOnly)
@@ -235,7 +235,7 @@ namespace ImportPackageGUI
 
         private static void HandleDuplicatedFiles()
         {
-            backupPath = rootBackupPath + GetDateAddition2();
+            backupPath = rootBackupPath + GetBackupTimestamp();
             Directory.CreateDirectory(backupPath);
 
             var gridsetFilesInUserFolder = Directory.GetFiles(userPath, "*.gridset", SearchOption.TopDirectoryOnly)
@@ -289,17 +289,17 @@ namespace ImportPackageGUI
             // of earlier ones.
             foreach (var infoFile in Directory.GetFiles(tempPath, "*.info", SearchOption.TopDirectoryOnly))
             {
-                UpdateUserInfoFile2(infoFile);
+                MergeUserInfoFile(infoFile);
             }   
         }
 
-        private static void UpdateUserInfoFile2(string injectedInfoPath)
+        private static void MergeUserInfoFile(string injectedInfoPath)
         {
             string userInfoPath = userPath + "\\GridSetsInfo.info";
             string userInfoContent = File.ReadAllText(userInfoPath);
             XElement userXml = XElement.Parse(userInfoContent);
             // Both indexes are brought to the new folder names before comparing, so the name test
-            // at 335 compares renamed names.
+            // below compares renamed names.
             UpdateFoldersToNewFormat(userXml);
 
             XElement userPagesElm = userXml.Elements().First();
@@ -470,10 +470,10 @@ namespace ImportPackageGUI
             {
                 return;
             }
-            UpdateNewPath(targetFile, backupFileName);
+            MoveUserFile(targetFile, backupFileName);
         }
 
-        private static void UpdateNewPath(string targetFile, string newPathName)
+        private static void MoveUserFile(string targetFile, string newPathName)
         {
             // File.Move throws if the backup name already exists.
             File.Move(userPath + "\\" + targetFile, newPathName);
@@ -486,7 +486,7 @@ namespace ImportPackageGUI
             return " backup " + Convert.ToString(date.Day) + "-" + Convert.ToString(date.Month) + "-" + Convert.ToString(date.Year);
         }
 
-        private static string GetDateAddition2()
+        private static string GetBackupTimestamp()
         {
             // Minute resolution; the fixed-width, year-first form sorts folders by time.
             return DateTime.Now.ToString("yyyy-MM-dd_HH-mm");
