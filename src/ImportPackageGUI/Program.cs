@@ -614,25 +614,25 @@ namespace ImportPackageGUI
             XElement packageXml = XElement.Parse(packageContent);
             foreach (XElement folder in packageXml.Elements().First().Elements().First().Elements())
             {
-                string oldform = "type=\"FolderItem\" Name=\"" + folder.LastAttribute.Value.ToString() + "\"";
+                string oldform = "type=\"FolderItem\" Name=\"" + folder.LastAttribute.Value + "\"";
                 if (fileContent.Contains(oldform))
                 {
-                    if (fileContent.Contains("type=\"FolderItem\" Name=\"" + folder.LastAttribute.Value.ToString() + GetDateAddition() + "\""))
+                    if (fileContent.Contains("type=\"FolderItem\" Name=\"" + folder.LastAttribute.Value + GetDateAddition() + "\""))
                     {
                         // Tries suffixes " (1)" to " (20)"; if all are taken the folder keeps its
                         // name.
                         for (int i = 1; i <= IDX_LIMIT; i++)
                         {
-                            if (!fileContent.Contains("type=\"FolderItem\" Name=\"" + folder.LastAttribute.Value.ToString() + GetDateAddition() + " (" + i + ")\""))
+                            if (!fileContent.Contains("type=\"FolderItem\" Name=\"" + folder.LastAttribute.Value + GetDateAddition() + " (" + i + ")\""))
                             {
-                                fileContent = fileContent.Replace(oldform, "type=\"FolderItem\" Name=\"" + folder.LastAttribute.Value.ToString() + GetDateAddition() + " (" + i + ")\"");
+                                fileContent = fileContent.Replace(oldform, "type=\"FolderItem\" Name=\"" + folder.LastAttribute.Value + GetDateAddition() + " (" + i + ")\"");
                                 break;
                             }
                         }
                     }
                     else
                     {
-                        fileContent = fileContent.Replace(oldform, "type=\"FolderItem\" Name=\"" + folder.LastAttribute.Value.ToString() + GetDateAddition() + "\"");
+                        fileContent = fileContent.Replace(oldform, "type=\"FolderItem\" Name=\"" + folder.LastAttribute.Value + GetDateAddition() + "\"");
                     }
                 }
             }
