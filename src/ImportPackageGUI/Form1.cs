@@ -109,7 +109,7 @@ namespace ImportPackageGUI
             ZipFiles = urls.ToArray();
             BuildSecondMessage();
             downloadProgressBar.Visible = true;
-            ClearG3JoinPackagesFolder();
+            ClearG3JoinInPackagesFolder();
             CreateTempFolder();
             CreateZipFolder();
             DownloadFiles();
@@ -160,7 +160,7 @@ namespace ImportPackageGUI
             }
         }
 
-        private static void ClearG3JoinPackagesFolder()
+        private static void ClearG3JoinInPackagesFolder()
         {
             if (Directory.Exists(Program.G3JoinInPackagesPath))
             {
